@@ -1,7 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 
-
-
 namespace ObroLor.Core.DB;
 
 /// <summary>
@@ -10,7 +8,6 @@ namespace ObroLor.Core.DB;
 /// </summary>
 public class CPXV2 : DbContext
 {
-
     public CPXV2(DbContextOptions<CPXV2> options)
         : base(options)
     {
@@ -42,8 +39,6 @@ public class CPXV2 : DbContext
 
     protected override void OnModelCreating(ModelBuilder modelBuilder)
     {
-
-
         modelBuilder.Entity<HIST_TestListFile>(entity =>
         {
             // The key and constraint names here must match the existing database objects, or
