@@ -123,12 +123,13 @@ public class CPXV2Tests : ContextTests<CPXV2>
     }
 
     [Fact]
-    public void RefusesSecondGroupWithUsedModelNameAndSecondTestCodeWithUsedCode()
+    public void RefusesSecondGroupTestCodeOrUserWithUsedModelNameCodeOrUserId()
     {
-        Save(NewGroup("CH-1"), NewTestCode("TC1"));
+        Save(NewGroup("CH-1"), NewTestCode("TC1"), NewUser("kim"));
 
         Assert.Throws<DbUpdateException>(() => Save(NewGroup("CH-1")));
         Assert.Throws<DbUpdateException>(() => Save(NewTestCode("TC1")));
+        Assert.Throws<DbUpdateException>(() => Save(NewUser("kim")));
     }
 
     [Fact]
@@ -141,14 +142,6 @@ public class CPXV2Tests : ContextTests<CPXV2>
         using var context = NewContext();
         Assert.Equal("ICT", context.STAT_Hosts.Single(h => h.HostID == "HOST-2").Section);
         Assert.Equal("lee@example.com", context.STAT_Users.Single(u => u.UserID == "lee").Email);
-    }
-
-    [Fact]
-    public void RefusesSecondUserWithUsedUserId()
-    {
-        Save(NewUser("kim"));
-
-        Assert.Throws<DbUpdateException>(() => Save(NewUser("kim")));
     }
 
     [Fact]
